@@ -11,8 +11,8 @@ public class DialogData
 {
     /// <summary>
     /// Lookups use the default string comparer, so they are case-sensitive and must match the name
-    /// exactly, spaces included. "Nora" and "Nora Vale" are two separate entries that happen to
-    /// share a first name.
+    /// exactly, spaces included. "Martha", the front desk, and "Nora Vale" are two separate
+    /// entries, though Martha's greeting also says the name Nora.
     /// </summary>
     public Dictionary<string, object> AllDialog = new Dictionary<string, object>();
 
@@ -41,9 +41,9 @@ public class DialogData
         // The branch dictionary is stored by reference. Changes made to NoraBranches1 after this
         // line would also show up in AllDialog.
         Nor1.Add("Branches", NoraBranches1);
-        // The key "Nora" is the opening conversation, separate from the in-office character stored
-        // under "Nora Vale".
-        AllDialog.Add("Nora", Nor1);
+        // The key "Martha" is the opening conversation at the front desk, separate from the
+        // in-office character stored under "Nora Vale".
+        AllDialog.Add("Martha", Nor1);
 
         // End game
         var End1 = new Dictionary<string, object>();
@@ -474,7 +474,7 @@ public class DialogData
 
         GordonT1.Add("Branches", GordonT1B1);
         GordonT1.Add("PrefabName", "GenericMale");
-        // This is the last Add. A new character can go after it, but the "Nora" entry must remain
+        // This is the last Add. A new character can go after it, but the "Martha" entry must remain
         // the first one inserted.
         GordonT1.Add("Position", new Vector3(29.45f, 0.51f, 7.04f));
         GordonT1.Add("Rotation", Quaternion.Euler(0, 261.7f, 0));

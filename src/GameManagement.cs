@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 
 [System.Serializable]
@@ -38,8 +39,12 @@ public class GameManagement : MonoBehaviour
         SaveGame();
     }
 
+    /// <summary>
+    /// Writes PeopleVisited to SaveGame.dat, one name a line.
+    /// </summary>
     public static void SaveGame()
     {
+        File.WriteAllLines(saveGamePath, PeopleVisited);
     }
 
     /// <summary>
@@ -47,6 +52,10 @@ public class GameManagement : MonoBehaviour
     /// </summary>
     public static void LoadGame()
     {
+        // The same path that LoadMainGame deletes for a new game.
+        saveGamePath = Application.persistentDataPath + "/SaveGame.dat";
+        PeopleVisited = File.Exists(saveGamePath) ? File.ReadAllLines(saveGamePath) : new string[0];
+
         var interactor = GameObject.Find("NPC Modal").GetComponent<DialogModalController>();
         interactor.ShowModal("Martha");
     }

@@ -16,6 +16,7 @@ public class MainMenuLoad : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        resetPos = btnStartOver.transform.position;
         if (!HasSavedGame())
         {
             // With no save, Continue is hidden. Start Over is relabelled "Start" and moved to
@@ -24,7 +25,6 @@ public class MainMenuLoad : MonoBehaviour
             btnStartOver.gameObject.SetActive(true);
             btnStartOver.GetComponentInChildren<Text>().text = "Start";
             startingPos = btnContinue.transform.position;
-            resetPos = btnStartOver.transform.position;
             btnStartOver.transform.position = startingPos;
         }
         else
