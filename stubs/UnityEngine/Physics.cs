@@ -48,7 +48,6 @@ namespace UnityEngine
         public Collider collider { get; internal set; }
         public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
-        public Transform transform => collider.transform;
     }
 
     public static class Physics
@@ -102,7 +101,7 @@ namespace UnityEngine
 
     public class Renderer : Behaviour
     {
-        public Material material { get; set; } = new Material();
+        public Material material { get; } = new Material();
     }
 
     public class MeshRenderer : Renderer
