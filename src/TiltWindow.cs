@@ -19,8 +19,8 @@ public class TiltWindow : MonoBehaviour {
 		Vector3 mPos = Input.mousePosition;
 		
 		//Get the width and height of the screen, and it's center and corners
-		float width = (float)Screen.width * 0.5f;
-		float height = (float)Screen.height * 0.5f;
+		float width = Screen.width * 0.5f;
+		float height = Screen.height * 0.5f;
 		// Mouse offset from the screen centre, scaled to -1..1; x 1440 on a 1920 wide screen gives
 		// 0.5.
 		float x = Mathf.Clamp((mPos.x - width) / width, -1f, 1f);
