@@ -14,8 +14,6 @@ public class LoadNPCs : MonoBehaviour
     void Start()
     {
         DialogData dd = new DialogData();
-        BoxCollider b = new BoxCollider();
-        MeshRenderer m = new MeshRenderer();
 
         foreach (string thing in dd.AllDialog.Keys)
         {
@@ -36,14 +34,13 @@ public class LoadNPCs : MonoBehaviour
 
                 // The instance carries its dialog key as its name.
                 newThing.transform.name = thing;
-                BoxCollider boxTemplate = newThing.AddComponent(b.GetType()) as BoxCollider;
-                boxTemplate = newThing.GetComponent<BoxCollider>();
+                BoxCollider boxTemplate = newThing.AddComponent(typeof(BoxCollider)) as BoxCollider;
                 // These sizes are local, before the 1.8 scale. So the collider spans about 2.7 by
                 // 5.4 by 2.7 in world units.
                 boxTemplate.center = new Vector3(0, 0.25f, 0);
                 boxTemplate.size = new Vector3(1.5f, 3f, 1.5f);
                 boxTemplate.enabled = true;
-                MeshRenderer mr = newThing.AddComponent(m.GetType()) as MeshRenderer;
+                newThing.AddComponent(typeof(MeshRenderer));
             }
            
         }
