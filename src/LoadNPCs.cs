@@ -34,12 +34,12 @@ public class LoadNPCs : MonoBehaviour
 
                 // The instance carries its dialog key as its name.
                 newThing.transform.name = thing;
-                BoxCollider boxTemplate = newThing.AddComponent(typeof(BoxCollider)) as BoxCollider;
+                BoxCollider boxCollider = newThing.AddComponent(typeof(BoxCollider)) as BoxCollider;
                 // These sizes are local, before the 1.8 scale. So the collider spans about 2.7 by
                 // 5.4 by 2.7 in world units.
-                boxTemplate.center = new Vector3(0, 0.25f, 0);
-                boxTemplate.size = new Vector3(1.5f, 3f, 1.5f);
-                boxTemplate.enabled = true;
+                boxCollider.center = new Vector3(0, 0.25f, 0);
+                boxCollider.size = new Vector3(1.5f, 3f, 1.5f);
+                boxCollider.enabled = true;
                 newThing.AddComponent(typeof(MeshRenderer));
             }
            
