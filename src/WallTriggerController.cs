@@ -5,7 +5,7 @@ public class WallTriggerController : MonoBehaviour
 {
 	private MeshRenderer thisMesh;
 	private Color color;
-	private float targetA = 0.51f;
+	private float targetA = kindaghosty;
 	private static float kindaghosty = 0.51f;
 	private static float moreghosty = 0.22f;
 
